@@ -1,0 +1,11 @@
+using Microsoft.AspNetCore.Components;
+
+namespace Coins.Web.Shared
+{
+    /// <summary>
+    /// LayoutComponentBase supplies Body, the page content rendered inside this layout.
+    /// </summary>
+    public class MainLayout : Microsoft.AspNetCore.Components.LayoutComponentBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.AspNetCore.Components;
+
+namespace Coins.Web.Shared
+{
+    /// <summary>
+    /// This component declares no parameters or state of its own.
+    /// </summary>
+    public class NavMenu : Microsoft.AspNetCore.Components.ComponentBase
+    {
+    }
+}

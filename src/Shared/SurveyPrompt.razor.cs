@@ -1,0 +1,13 @@
+using Microsoft.AspNetCore.Components;
+
+namespace Coins.Web.Shared
+{
+    public class SurveyPrompt : Microsoft.AspNetCore.Components.ComponentBase
+    {
+        /// <summary>
+        /// The parent component sets this value through a component attribute.
+        /// </summary>
+        [Parameter]
+        public string Title { get; set; }
+    }
+}
