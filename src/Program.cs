@@ -12,6 +12,7 @@ namespace Coins.Web
             // CreateDefault applies the default WebAssembly host configuration and logging, and
             // receives the startup arguments.
             var builder = WebAssemblyHostBuilder.CreateDefault(args);
+            builder.RootComponents.Add<App>("#app");
 
             var host = builder.Build();
 
@@ -20,11 +21,11 @@ namespace Coins.Web
         }
     }
 
-    public class App : Microsoft.AspNetCore.Components.ComponentBase
+    public partial class App : Microsoft.AspNetCore.Components.ComponentBase
     {
     }
 
-    public class _Imports
+    public partial class _Imports
     {
     }
 }

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 namespace Coins.Web.Pages
 {
     [Route("/transactions")]
-    public class FetchData : Microsoft.AspNetCore.Components.ComponentBase
+    public partial class FetchData : Microsoft.AspNetCore.Components.ComponentBase
     {
         public List<TransactionVM> TransactionList { get; set; }
 
