@@ -64,5 +64,11 @@ namespace Coins.Web.Tests
             Assert.Null(page.FindAll("input")[0].GetAttribute("value"));
             Assert.Equal(6, page.FindAll("tr").Count);
         }
+
+        [Fact]
+        public void TransactionsPageListsWhatWasSaved()
+        {
+            Assert.Equal(3, Render<FetchData>().FindAll("tr").Count);
+        }
     }
 }

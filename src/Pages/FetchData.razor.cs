@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using System;
 using System.Collections.Generic;
+using System.Text.Json;
 using System.Threading.Tasks;
 
 namespace Coins.Web.Pages
@@ -24,6 +25,8 @@ namespace Coins.Web.Pages
                 // A global page-script function named "data" must exist and return a string, or
                 // InvokeAsync throws a JSException.
                 var data = await JsRuntime.InvokeAsync<string>("data");
+                TransactionList = JsonSerializer.Deserialize<List<TransactionVM>>(data);
+                StateHasChanged();
             }
         }
     }
