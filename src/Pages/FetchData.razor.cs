@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 namespace Coins.Web.Pages
 {
     [Route("/transactions")]
-    public partial class FetchData : Microsoft.AspNetCore.Components.ComponentBase
+    public partial class FetchData : ComponentBase
     {
         public List<TransactionVM> TransactionList { get; set; }
 

@@ -15,7 +15,7 @@ namespace Coins.Web.Pages
     /// The "/" route makes this the home page.
     /// </summary>
     [Route("/")]
-    public partial class Index : Microsoft.AspNetCore.Components.ComponentBase
+    public partial class Index : ComponentBase
     {
         public string Csv { get; set; }
         public TransactionVM Transaction { get; set; }

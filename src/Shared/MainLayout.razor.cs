@@ -5,7 +5,7 @@ namespace Coins.Web.Shared
     /// <summary>
     /// LayoutComponentBase supplies Body, the page content rendered inside this layout.
     /// </summary>
-    public partial class MainLayout : Microsoft.AspNetCore.Components.LayoutComponentBase
+    public partial class MainLayout : LayoutComponentBase
     {
     }
 }

@@ -5,7 +5,7 @@ namespace Coins.Web.Shared
     /// <summary>
     /// This component declares no parameters or state of its own.
     /// </summary>
-    public partial class NavMenu : Microsoft.AspNetCore.Components.ComponentBase
+    public partial class NavMenu : ComponentBase
     {
     }
 }

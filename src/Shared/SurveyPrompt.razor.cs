@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Components;
 
 namespace Coins.Web.Shared
 {
-    public partial class SurveyPrompt : Microsoft.AspNetCore.Components.ComponentBase
+    public partial class SurveyPrompt : ComponentBase
     {
         /// <summary>
         /// The parent component sets this value through a component attribute.
